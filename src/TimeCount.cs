@@ -30,11 +30,11 @@ public class TimeCount : MonoBehaviour
             Change.text = "Stop";
         }
 
-        // Carries one minute per frame at most and drops the fractional overshoot, so 60.03
-        // seconds becomes 0 and one minute.
+        // Carries one minute per frame at most and keeps the fractional overshoot, so 60.03
+        // seconds becomes 0.03 and one minute.
         if (Seconds >= 60)
         {
-            Seconds = 0.0f;
+            Seconds -= 60;
             Min++;
         }
         if (Min >= 60)
