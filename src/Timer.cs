@@ -51,9 +51,12 @@ public class Timer : MonoBehaviour
         if (Hour < 0f)
         {
 
-            // TimeStop2 flips Stop only while some field is still positive; Reset2 then zeroes the
-            // fields only if Stop is already true.
-            TimeStop2();
+            // A running timer is stopped by TimeStop2, which flips Stop only while some field is
+            // still positive; Reset2 then zeroes the fields only if Stop is true.
+            if (!Stop)
+            {
+                TimeStop2();
+            }
             Debug.Log("終了");
             Reset2();
             timeup.Play();

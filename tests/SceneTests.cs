@@ -65,6 +65,7 @@ public class SceneTests
         Assert.Equal("Timer 0. 0. 0.00 [Start]", After(0.5f));
         After(0.5f, "BGMS");
         Assert.False(scene.Timer.timeup.isPlaying);
+        Assert.Equal("Timer 0. 0. 0.00 [Start]", After(0.5f, "SecMinus"));
     }
 
     [Fact]
